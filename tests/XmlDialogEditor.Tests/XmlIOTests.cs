@@ -1,0 +1,34 @@
+using System;
+using System.IO;
+using Xunit;
+
+namespace Renlarix.XmlDialogEditor.Tests
+{
+    public class XmlIOTests
+    {
+        [Fact]
+        public void SaveAndLoadKeepResetTimeAndEmptyFields()
+        {
+            XmlDialog d = new XmlDialog();
+            d.Name = "Guard";
+            d.ResetTime = 90;
+            d.UpdateEntry(d.AddEntry(), new XmlDialogEntry(1, 10));
+            d.Entries[1].Keywords = "hail";
+            string fn = Path.Combine(Run.TempFolder(), "guard.npc");
+
+            XmlIO.saveXmlDialog(d, fn);
+            string file = File.ReadAllText(fn);
+            Assert.Contains("<ResetTime>" + (1.5).ToString() + "</ResetTime>", file);
+            Assert.DoesNotContain("<Text>", file);
+
+            XmlDialog loaded = XmlIO.loadXmlDialog(fn);
+            Assert.Equal(90, loaded.ResetTime);
+            Assert.Equal(2, loaded.Entries.Count);
+            Assert.Equal(0, loaded.Entries[0].Id);
+            Assert.Equal(10, loaded.Entries[1].Id);
+            Assert.Equal("hail", loaded.Entries[1].Keywords);
+            Assert.Equal(String.Empty, loaded.Entries[1].Text);
+            Assert.Equal(-1, loaded.Entries[1].Hue);
+        }
+    }
+}
