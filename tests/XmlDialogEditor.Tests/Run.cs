@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Xml.Serialization;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -27,6 +28,23 @@ namespace Renlarix.XmlDialogEditor.Tests
                 Console.SetOut(stdout);
                 Console.SetError(stderr);
                 output = captured.ToString();
+            }
+        }
+
+        /// <summary>
+        /// Writes the config.xml that Main reads, beside the program.
+        /// </summary>
+        public static void Config(int port, string password, string language)
+        {
+            configInformation config = new configInformation();
+            config.RemoteServer = "127.0.0.1";
+            config.RemotePort = port;
+            config.RemoteUsername = "editor";
+            config.RemotePassword = password;
+            config.Language = language;
+            using (Stream stream = File.Create(Path.Combine(AppContext.BaseDirectory, "config.xml")))
+            {
+                new XmlSerializer(typeof(configInformation)).Serialize(stream, config);
             }
         }
 
