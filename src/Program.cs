@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Xml.Serialization;
 
@@ -12,6 +13,8 @@ namespace Renlarix.XmlDialogEditor
             try
             {
                 configInformation config = loadConfig();
+                // Only the strings follow the Language setting; numbers keep the current culture.
+                if (config.Language != null && config.Language != String.Empty) { languages.Culture = new CultureInfo(config.Language); }
                 FtpClient ftp = new FtpClient(config.RemoteServer, config.RemotePort, config.RemoteUsername, config.RemotePassword);
                 if (command == "export" && args.Length == 3)
                 {
