@@ -22,6 +22,7 @@ namespace Renlarix.XmlDialogEditor.Tests
             string dir = Run.TempFolder();
             File.WriteAllText(Path.Combine(dir, "guard.npc"), Guard);
             string listing = Path.Combine(dir, "guard.txt");
+            Run.Config(0, String.Empty, "en");
 
             string output;
             Assert.Equal(0, Run.Command(out output, "export", Path.Combine(dir, "guard.npc"), listing));
@@ -38,11 +39,30 @@ namespace Renlarix.XmlDialogEditor.Tests
         }
 
         [Fact]
+        public void LanguageDeExportsGermanLabels()
+        {
+            string dir = Run.TempFolder();
+            File.WriteAllText(Path.Combine(dir, "guard.npc"), Guard);
+            string listing = Path.Combine(dir, "guard.txt");
+            Run.Config(0, String.Empty, "de");
+
+            string output;
+            Assert.Equal(0, Run.Command(out output, "export", Path.Combine(dir, "guard.npc"), listing));
+
+            Assert.Contains("XML-Dialog exportiert", output);
+            string text = File.ReadAllText(listing);
+            Assert.Contains("NPC-Name: Guard", text);
+            Assert.Contains("Schlüsselwörter: hail", text);
+            Assert.EndsWith("Dateiende" + Environment.NewLine, text);
+        }
+
+        [Fact]
         public void UnreadableFileOrCommandEndsNonZeroWithoutListing()
         {
             string dir = Run.TempFolder();
             File.WriteAllText(Path.Combine(dir, "bad.npc"), "<XmlQuestNPC><NPC><ProximityRange>far</ProximityRange></NPC></XmlQuestNPC>");
             string listing = Path.Combine(dir, "bad.txt");
+            Run.Config(0, String.Empty, "en");
 
             string output;
             Assert.NotEqual(0, Run.Command(out output, "export", Path.Combine(dir, "bad.npc"), listing));
