@@ -16,41 +16,43 @@ namespace Renlarix.XmlDialogEditor.Tests
             "  <SpeechEntry><EntryNumber>2</EntryNumber><ID>20</ID><Text>Halt!</Text><Action>SETONTRIGMOB/frozen/true</Action><DependsOn>10</DependsOn><Gump>GUMP,Guard/0</Gump></SpeechEntry>\n" +
             "</XmlQuestNPC>\n";
 
-        [Fact]
-        public void ExportWritesSettingsAndEntriesWithoutHeader()
+        /// <summary>
+        /// Exports the Guard dialog through Main with the given Language and returns the listing.
+        /// </summary>
+        private static string ExportGuard(string language, out string output)
         {
             string dir = Run.TempFolder();
             File.WriteAllText(Path.Combine(dir, "guard.npc"), Guard);
             string listing = Path.Combine(dir, "guard.txt");
-            Run.Config(0, String.Empty, "en");
+            Run.Config(0, String.Empty, language);
 
-            string output;
             Assert.Equal(0, Run.Command(out output, "export", Path.Combine(dir, "guard.npc"), listing));
+            return File.ReadAllText(listing);
+        }
+
+        [Fact]
+        public void ExportWritesSettingsAndEntriesWithoutHeader()
+        {
+            string output;
+            string[] lines = ExportGuard("en", out output).Split(Environment.NewLine);
 
             Assert.Contains("XML dialog exported", output);
-            string[] lines = File.ReadAllLines(listing);
             string expected = String.Join("\n", new string[] {
                 "NPC name: Guard", "Proximity range: 3", "Trigger on carried: Key", "Ghosts trigger: Yes",
                 "Speech pace: 10", "Reset time: 120", "", "Entries", "=======", "",
                 "ID 10 (--> -1)", "----------------", "Keywords: hail", "", "Condition: GETONTRIGMOB,name=Bob", "----------------", "", "",
                 "ID 20 (--> 10)", "----------------", "Text: Halt!", "", "Action: SETONTRIGMOB/frozen/true", "", "Gump: GUMP,Guard/0", "----------------", "", "",
-                "End of file" });
+                "End of file", "" });
             Assert.Equal(expected, String.Join("\n", lines, 5, lines.Length - 5));
         }
 
         [Fact]
         public void LanguageDeExportsGermanLabels()
         {
-            string dir = Run.TempFolder();
-            File.WriteAllText(Path.Combine(dir, "guard.npc"), Guard);
-            string listing = Path.Combine(dir, "guard.txt");
-            Run.Config(0, String.Empty, "de");
-
             string output;
-            Assert.Equal(0, Run.Command(out output, "export", Path.Combine(dir, "guard.npc"), listing));
+            string text = ExportGuard("de", out output);
 
             Assert.Contains("XML-Dialog exportiert", output);
-            string text = File.ReadAllText(listing);
             Assert.Contains("NPC-Name: Guard", text);
             Assert.Contains("Schlüsselwörter: hail", text);
             Assert.EndsWith("Dateiende" + Environment.NewLine, text);

@@ -68,15 +68,22 @@ namespace Renlarix.XmlDialogEditor.Tests
             Assert.Equal("Halt!", d.Entries[2].Text);
         }
 
+        /// <summary>
+        /// Uploads the Guard dialog, from a local file of the given name, through Main.
+        /// </summary>
+        private int UploadGuard(string local, string password, out string output)
+        {
+            File.WriteAllText(local, ExportTests.Guard);
+            Run.Config(_server.Port, password, "en");
+            return Run.Command(out output, "upload", local);
+        }
+
         [Fact]
         public void UploadPutsTheDialogOnTheServerAndKeepsTheLocalFile()
         {
             string local = Path.Combine(Run.TempFolder(), "upload.npc");
-            File.WriteAllText(local, ExportTests.Guard);
-            Run.Config(_server.Port, "secret", "en");
-
             string output;
-            Assert.Equal(0, Run.Command(out output, "upload", local));
+            Assert.Equal(0, UploadGuard(local, "secret", out output));
 
             Assert.Contains("Dialog saved", output);
             Assert.True(File.Exists(local));
@@ -100,12 +107,8 @@ namespace Renlarix.XmlDialogEditor.Tests
         [Fact]
         public void UploadWithAWrongPasswordReportsTheError()
         {
-            string local = Path.Combine(Run.TempFolder(), "refused.npc");
-            File.WriteAllText(local, ExportTests.Guard);
-            Run.Config(_server.Port, "wrong", "en");
-
             string output;
-            Assert.NotEqual(0, Run.Command(out output, "upload", local));
+            Assert.NotEqual(0, UploadGuard(Path.Combine(Run.TempFolder(), "refused.npc"), "wrong", out output));
 
             Assert.Contains("Error", output);
             Assert.False(File.Exists(Path.Combine(_server.Folder, "refused.npc")));
