@@ -27,11 +27,6 @@ namespace Renlarix.XmlDialogEditor
                     // saveRemoteDialog deletes the copy it uploads, so it gets one in the temp folder.
                     string copy = Path.Combine(Path.GetTempPath(), Path.GetFileName(args[1]));
                     XmlIO.saveRemoteDialog(XmlIO.loadXmlDialog(args[1]), ref copy, ftp);
-                    if (File.Exists(copy))
-                    {
-                        Console.Error.WriteLine(languages.StatusError);
-                        return 1;
-                    }
                     Console.WriteLine(languages.StatusDialogSaved);
                     return 0;
                 }

@@ -196,38 +196,29 @@ namespace Renlarix.XmlDialogEditor
 		}
 
         /// <summary>
-        /// The dialog is saved to a local file, uploaded, then deleted. Every exception is
-        /// swallowed, so a failed save or upload reports nothing, and the local file stays if the
-        /// upload throws.
+        /// The dialog is saved to a local file, uploaded, then deleted. A failed save or upload
+        /// throws to the caller, and the local file stays if the upload throws.
         /// </summary>
         public static void saveRemoteDialog(XmlDialog d, ref string fn, FtpClient ftp)
         {
-            try
-            {
-                // fn is passed by ref so the caller sees the name with ".npc" appended. The check
-                // is case-sensitive, so ".NPC" gets a second extension.
-                if (!fn.EndsWith(".npc")) { fn += ".npc"; }
-                saveXmlDialog(d, fn);
-                ftp.Upload(fn);
-                File.Delete(fn);
-            }
-            catch { }
+            // fn is passed by ref so the caller sees the name with ".npc" appended. The check
+            // is case-sensitive, so ".NPC" gets a second extension.
+            if (!fn.EndsWith(".npc")) { fn += ".npc"; }
+            saveXmlDialog(d, fn);
+            ftp.Upload(fn);
+            File.Delete(fn);
         }
 
         /// <summary>
-        /// Downloads to the local path fn, loads it, and deletes it. Any failure is swallowed and
-        /// the empty dialog created here is returned instead.
+        /// Downloads to the local path fn, loads it, and deletes it. A failed download or load
+        /// throws to the caller, and the downloaded file stays if the load throws.
         /// </summary>
         public static XmlDialog loadRemoteDialog(string fn, FtpClient ftp)
         {
             XmlDialog d = new XmlDialog();
-            try
-            {
-                ftp.Download(fn);
-                d = loadXmlDialog(fn);
-                File.Delete(fn);
-            }
-            catch { }
+            ftp.Download(fn);
+            d = loadXmlDialog(fn);
+            File.Delete(fn);
             return d;
         }
 	}

@@ -105,6 +105,20 @@ namespace Renlarix.XmlDialogEditor.Tests
         }
 
         [Fact]
+        public void DownloadOfAMissingFileReportsTheErrorAndKeepsTheLocalFile()
+        {
+            string local = Path.Combine(Run.TempFolder(), "missing.npc");
+            File.WriteAllText(local, ExportTests.Guard);
+            Run.Config(_server.Port, "secret", "en");
+
+            string output;
+            Assert.NotEqual(0, Run.Command(out output, "download", local));
+
+            Assert.Contains("Error", output);
+            AssertGuard(XmlIO.loadXmlDialog(local));
+        }
+
+        [Fact]
         public void UploadWithAWrongPasswordReportsTheError()
         {
             string output;
