@@ -545,6 +545,7 @@ namespace Renlarix.XmlDialogEditor
             li.Add("Lockpicking");
             li.Add("Magery");
             li.Add("MagicResist");
+            li.Add("Tactics");
             li.Add("Snooping");
             li.Add("Musicianship");
             li.Add("Poisoning");
