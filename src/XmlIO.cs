@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Xml;
@@ -79,7 +80,7 @@ namespace Renlarix.XmlDialogEditor
                         // ResetTime is held in seconds but stored in minutes; e.g. 90 seconds is
                         // written as "1.5". loadXmlDialog multiplies by 60 to reverse this, so
                         // both sides must change together.
-                        xtw.WriteElementString("ResetTime", (d.ResetTime / 60d).ToString());
+                        xtw.WriteElementString("ResetTime", (d.ResetTime / 60d).ToString(CultureInfo.InvariantCulture));
                         // Written for readers of the file; loadXmlDialog ignores this count and
                         // adds one entry per SpeechEntry it finds.
                         xtw.WriteElementString("SpeechEntries", d.Entries.Count.ToString());
@@ -157,7 +158,7 @@ namespace Renlarix.XmlDialogEditor
                                 // Reverses the minute conversion of saveXmlDialog: "1.5" becomes
                                 // 90 seconds. Convert.ToInt32 rounds a fractional result to the
                                 // nearest integer, with halves going to even.
-                                case "ResetTime": d.ResetTime = Convert.ToInt32(Convert.ToDouble(setting.ChildNodes[j].InnerText) * 60); break;
+                                case "ResetTime": d.ResetTime = Convert.ToInt32(Convert.ToDouble(setting.ChildNodes[j].InnerText, CultureInfo.InvariantCulture) * 60); break;
 							}
 						}
 					} else if (speechInfo.ChildNodes[i].Name == "SpeechEntry") { // if reading entry

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using Xunit;
 
@@ -6,8 +7,25 @@ namespace Renlarix.XmlDialogEditor.Tests
 {
     public class XmlIOTests
     {
+        /// <summary>
+        /// Run under a decimal-comma culture: the file keeps "1.5" minutes all the same.
+        /// </summary>
         [Fact]
         public void SaveAndLoadKeepResetTimeAndEmptyFields()
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                SaveAndLoad();
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
+        }
+
+        private static void SaveAndLoad()
         {
             XmlDialog d = new XmlDialog();
             d.Name = "Guard";
@@ -18,7 +36,7 @@ namespace Renlarix.XmlDialogEditor.Tests
 
             XmlIO.saveXmlDialog(d, fn);
             string file = File.ReadAllText(fn);
-            Assert.Contains("<ResetTime>" + (1.5).ToString() + "</ResetTime>", file);
+            Assert.Contains("<ResetTime>1.5</ResetTime>", file);
             Assert.DoesNotContain("<Text>", file);
 
             XmlDialog loaded = XmlIO.loadXmlDialog(fn);
