@@ -24,9 +24,10 @@ namespace Renlarix.XmlDialogEditor
                 }
                 if (command == "upload" && args.Length == 2)
                 {
-                    // saveRemoteDialog deletes the copy it uploads, so it gets one in the temp folder.
-                    string copy = Path.Combine(Path.GetTempPath(), Path.GetFileName(args[1]));
+                    // saveRemoteDialog deletes the copy it uploads, so it gets one in a new temp folder.
+                    string copy = Path.Combine(Directory.CreateTempSubdirectory().FullName, Path.GetFileName(args[1]));
                     XmlIO.saveRemoteDialog(XmlIO.loadXmlDialog(args[1]), ref copy, ftp);
+                    Directory.Delete(Path.GetDirectoryName(copy));
                     Console.WriteLine(languages.StatusDialogSaved);
                     return 0;
                 }

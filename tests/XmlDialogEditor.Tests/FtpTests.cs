@@ -81,13 +81,15 @@ namespace Renlarix.XmlDialogEditor.Tests
         [Fact]
         public void UploadPutsTheDialogOnTheServerAndKeepsTheLocalFile()
         {
-            string local = Path.Combine(Run.TempFolder(), "upload.npc");
+            // Right in the temp folder, where the upload makes its own copy.
+            string local = Path.Combine(Path.GetTempPath(), "upload.npc");
             string output;
             Assert.Equal(0, UploadGuard(local, "secret", out output));
 
             Assert.Contains("Dialog saved", output);
             Assert.True(File.Exists(local));
             AssertGuard(XmlIO.loadXmlDialog(Path.Combine(_server.Folder, "upload.npc")));
+            File.Delete(local);
         }
 
         [Fact]
