@@ -216,7 +216,7 @@ namespace Renlarix.XmlDialogEditor
         /// </summary>
         public static XmlDialog loadRemoteDialog(string fn, FtpClient ftp)
         {
-            XmlDialog d = new XmlDialog();
+            XmlDialog d;
             ftp.Download(fn);
             d = loadXmlDialog(fn);
             File.Delete(fn);
