@@ -216,9 +216,8 @@ namespace Renlarix.XmlDialogEditor
         /// </summary>
         public static XmlDialog loadRemoteDialog(string fn, FtpClient ftp)
         {
-            XmlDialog d;
             ftp.Download(fn);
-            d = loadXmlDialog(fn);
+            XmlDialog d = loadXmlDialog(fn);
             File.Delete(fn);
             return d;
         }
