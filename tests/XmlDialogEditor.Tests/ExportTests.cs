@@ -21,7 +21,7 @@ namespace Renlarix.XmlDialogEditor.Tests
         /// </summary>
         private static string ExportGuard(string language, out string output)
         {
-            string dir = Run.TempFolder();
+            string dir = Directory.CreateTempSubdirectory().FullName;
             File.WriteAllText(Path.Combine(dir, "guard.npc"), Guard);
             string listing = Path.Combine(dir, "guard.txt");
             Run.Config(0, String.Empty, language);
@@ -61,7 +61,7 @@ namespace Renlarix.XmlDialogEditor.Tests
         [Fact]
         public void UnreadableFileOrCommandEndsNonZeroWithoutListing()
         {
-            string dir = Run.TempFolder();
+            string dir = Directory.CreateTempSubdirectory().FullName;
             File.WriteAllText(Path.Combine(dir, "bad.npc"), "<XmlQuestNPC><NPC><ProximityRange>far</ProximityRange></NPC></XmlQuestNPC>");
             string listing = Path.Combine(dir, "bad.txt");
             Run.Config(0, String.Empty, "en");

@@ -13,7 +13,7 @@ namespace Renlarix.XmlDialogEditor.Tests
     /// </summary>
     public sealed class FtpServer : IDisposable
     {
-        public readonly string Folder = Run.TempFolder();
+        public readonly string Folder = Directory.CreateTempSubdirectory().FullName;
         public readonly int Port;
         private readonly Process _process;
 
@@ -96,7 +96,7 @@ namespace Renlarix.XmlDialogEditor.Tests
         public void DownloadBringsTheServersDialogIntoALocalFile()
         {
             File.WriteAllText(Path.Combine(_server.Folder, "download.npc"), ExportTests.Guard);
-            string local = Path.Combine(Run.TempFolder(), "download.npc");
+            string local = Path.Combine(Directory.CreateTempSubdirectory().FullName, "download.npc");
             Run.Config(_server.Port, "secret", "en");
 
             string output;
@@ -109,7 +109,7 @@ namespace Renlarix.XmlDialogEditor.Tests
         [Fact]
         public void DownloadOfAMissingFileReportsTheErrorAndKeepsTheLocalFile()
         {
-            string local = Path.Combine(Run.TempFolder(), "missing.npc");
+            string local = Path.Combine(Directory.CreateTempSubdirectory().FullName, "missing.npc");
             File.WriteAllText(local, ExportTests.Guard);
             Run.Config(_server.Port, "secret", "en");
 
@@ -124,7 +124,7 @@ namespace Renlarix.XmlDialogEditor.Tests
         public void UploadWithAWrongPasswordReportsTheError()
         {
             string output;
-            Assert.NotEqual(0, UploadGuard(Path.Combine(Run.TempFolder(), "refused.npc"), "wrong", out output));
+            Assert.NotEqual(0, UploadGuard(Path.Combine(Directory.CreateTempSubdirectory().FullName, "refused.npc"), "wrong", out output));
 
             Assert.Contains("Error", output);
             Assert.False(File.Exists(Path.Combine(_server.Folder, "refused.npc")));

@@ -47,12 +47,5 @@ namespace Renlarix.XmlDialogEditor.Tests
                 new XmlSerializer(typeof(configInformation)).Serialize(stream, config);
             }
         }
-
-        public static string TempFolder()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(dir);
-            return dir;
-        }
     }
 }

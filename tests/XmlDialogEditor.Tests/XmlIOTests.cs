@@ -32,7 +32,7 @@ namespace Renlarix.XmlDialogEditor.Tests
             d.ResetTime = 90;
             d.UpdateEntry(d.AddEntry(), new XmlDialogEntry(1, 10));
             d.Entries[1].Keywords = "hail";
-            string fn = Path.Combine(Run.TempFolder(), "guard.npc");
+            string fn = Path.Combine(Directory.CreateTempSubdirectory().FullName, "guard.npc");
 
             XmlIO.saveXmlDialog(d, fn);
             string file = File.ReadAllText(fn);
